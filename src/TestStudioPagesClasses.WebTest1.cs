@@ -65,6 +65,17 @@ namespace Test_Studio_Project
           }
         }
 
+        #region [ Test Initialize ]
+
+        [TestInitialize()]
+        public void MyTestInitialize()
+        {
+            // Builds the Manager and starts a Browser from the configuration file values.
+            Initialize();
+        }
+
+        #endregion
+
         #region [ Test Cleanup ]
 
         [TestCleanup()]

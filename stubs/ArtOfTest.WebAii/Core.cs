@@ -97,32 +97,29 @@ namespace ArtOfTest.WebAii.Core
             _service.SuppressInitialDiagnosticInformation = true;
             ChromeOptions options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
             options.AddArguments(chromiumArguments);
-            Driver = new ChromeDriver(_service, options);
-            Find = new Find(Driver);
+            Find = new Find(new ChromeDriver(_service, options));
         }
 
         public Find Find { get; private set; }
-
-        internal ChromeDriver Driver { get; private set; }
 
         /// <summary>
         /// Loads the page and waits for it.
         /// </summary>
         public void NavigateTo(string url)
         {
-            Driver.Navigate().GoToUrl(url);
+            Find.Driver.Navigate().GoToUrl(url);
         }
 
         public bool ContainsText(string text)
         {
-            return Driver.FindElement(By.TagName("body")).Text.Contains(text);
+            return Find.Driver.FindElement(By.TagName("body")).Text.Contains(text);
         }
 
         internal void Close()
         {
             try
             {
-                Driver.Quit();
+                Find.Driver.Quit();
             }
             finally
             {

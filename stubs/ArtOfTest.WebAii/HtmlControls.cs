@@ -68,8 +68,10 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
                 {
                     return page.TagName == null;
                 }
-                catch (StaleElementReferenceException)
+                catch (WebDriverException)
                 {
+                    // The old page is gone: chromedriver says so as a stale element, or at times
+                    // as a node that "does not belong to the document".
                     return "complete".Equals(Find.Driver.ExecuteScript("return document.readyState"));
                 }
             });
